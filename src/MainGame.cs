@@ -1,0 +1,356 @@
+using UnityEngine;
+
+public class MainGame : MonoBehaviour {
+	public static MainGame now;
+	public string statusPosisi = "chair";
+
+	public Camera cam;
+	public Camera uiCam;
+	public GameObject text;
+	public Animator anim;
+	public SpriteRenderer map;
+	public Animator animatorInput;
+	public Animator animatorBaloonDialog;
+	public TextMesh ballonText;
+	public GameObject itemKayu;
+	public GameObject itemKorek;
+	public GameObject popUpFinish;
+
+	private Vector3 lastClickPos = Vector3.zero;
+	private Vector3 posSudutAtasKiri;
+	private Vector3 posSudutAtasKanan;
+	private Vector3 posSudutBawahKiri;
+	private Vector3 posSudutBawahKanan;
+	private bool popUp1 = true;
+	public GameObject popUp1Obj;
+	CheckInput checkInput;
+	public bool haveKayu;
+	public bool haveKorek;
+	public bool kayuInPerapian;
+	public GameObject kayuDiTungku;
+	public GameObject apiDiTungku;
+	public GameObject me;
+	public GameObject meSit;
+	bool inputUpdate;
+	bool firtsInput;
+	bool ballonIsOpen;
+	bool gamePlay;
+	public bool finish;
+
+	void Awake(){
+		now = this;
+	}
+	void Start () {
+		checkInput = new CheckInput();
+		// The map corners are read once at Start, so the pan limits do not follow later changes to
+		// the map sprite.
+		posSudutAtasKiri.x = map.bounds.min.x;
+		posSudutAtasKiri.y = map.bounds.max.y;
+
+		posSudutAtasKanan.x = map.bounds.max.x;
+		posSudutAtasKanan.y = map.bounds.max.y;
+
+		posSudutBawahKanan.x = map.bounds.max.x;
+		posSudutBawahKanan.y = map.bounds.min.y;
+
+		posSudutBawahKiri.x = map.bounds.min.x;
+		posSudutBawahKiri.y = map.bounds.min.y;
+	}
+	void Quest(){
+		ballonText.text = checkInput.RandomQuestShut ();
+		animatorBaloonDialog.Play ("dialogBallon_in");
+		ballonIsOpen = true;
+		Invoke ("CloseBallon", 5f);
+	}
+
+	public void GetKorek(){
+		itemKorek.SetActive (true);
+		haveKorek = true;
+	}
+	public void LoseKorek(){
+		itemKorek.SetActive (false);
+		haveKorek = false;
+		apiDiTungku.SetActive (true);
+	}
+	public void GetKayu(){
+		itemKayu.SetActive (true);
+		haveKayu = true;
+	}
+	public void LoseKayu(){
+		itemKayu.SetActive (false);
+		haveKayu = false;
+		kayuDiTungku.SetActive (true);
+		kayuInPerapian = true;
+	}
+
+	void Update () {
+		if (Input.GetMouseButtonDown (0)) {
+			lastClickPos = Input.mousePosition;
+			Vector2 pos = uiCam.ScreenToWorldPoint (Input.mousePosition);
+			// A zero-length ray against the UI camera acts as a point test for UI colliders under
+			// the pointer.
+			RaycastHit2D hit = Physics2D.Raycast (pos, Vector2.zero, 0);
+			if (hit && gamePlay == true && finish != true) {
+
+				switch (hit.transform.name) {
+				case "cmd":
+					animatorInput.Play ("input_in");
+					inputUpdate = true;
+					firtsInput = true;
+					if (ballonIsOpen) {
+						CloseBallon ();
+					}
+					break;
+				}
+			}
+			// A second point test through the world camera, so a click can hit both a UI object
+			// and the player in the same frame.
+			Vector2 posCam = cam.ScreenToWorldPoint (Input.mousePosition);
+			RaycastHit2D hitCam = Physics2D.Raycast (posCam, Vector2.zero, 0);
+			if (hitCam && gamePlay == true) {
+				print ("ya");
+				switch (hitCam.transform.name) {
+				case "player":
+					Quest ();
+					break;
+				}
+			}
+			// The opening popup's "ok" is checked after the gameplay tests, so the click that
+			// closes it does not also open input.
+			if (hit && popUp1 == true) {
+				switch (hit.transform.name) {
+				case "ok":
+					Quest ();
+					popUp1 = false;
+					gamePlay = true;
+					popUp1Obj.SetActive (false);
+					break;
+				}
+			}
+			// The finish popup uses "OK" in capitals, which sets it apart from the opening popup's
+			// "ok".
+			if (hit && finish == true) {
+				switch (hit.transform.name) {
+				case "OK":
+					Application.LoadLevel ("Menu");
+					break;
+				}
+			}
+		}
+		// Typed characters are collected only while the command box is open; the first frame
+		// clears the old text.
+		if (inputUpdate == true) {
+			if (firtsInput == true) {
+				text.GetComponent<TextMesh> ().text = string.Empty;
+				firtsInput = false;
+			}
+			// inputString holds only this frame's characters, so text is built up one frame at a
+			// time. Backspace trims one character and is ignored on empty text.
+			string input = Input.inputString;
+			foreach (char letter in input) {
+				if (letter == '\b') {
+					if (text.GetComponent<TextMesh> ().text.Length != 0) {
+						text.GetComponent<TextMesh> ().text = text.GetComponent<TextMesh> ().text.Substring (0, text.GetComponent<TextMesh> ().text.Length - 1);
+					}
+				} else if ((letter == '\n') || (letter == '\r')) {
+					animatorInput.Play ("input_out");
+					// A non-empty result from CheckItemSelect takes priority; the canned
+					// small-talk replies are used only when it returns empty. Matching is exact
+					// and case-sensitive.
+					string result = checkInput.CheckItemSelect (text.GetComponent<TextMesh> ().text, statusPosisi);
+					if (result == string.Empty) {
+						string ia1 = "The hell you're \n talking about?";
+						switch (text.GetComponent<TextMesh> ().text) {
+						case "hi":
+							ia1 = "go 'hi' yourself!";
+							break;
+						case "how old are you":
+							ia1 = "As old as my tongue, a \n little older than my teeth";
+							break;
+						case "your age":
+							ia1 = "As old as my tongue, a \n little older than my teeth";
+							break;
+						case "age":
+							ia1 = "As old as my tongue, a \n little older than my teeth";
+							break;
+						case "are you old":
+							ia1 = "As old as my tongue, a \n little older than my teeth";
+							break;
+						case "your name":
+							ia1 = "old man!";
+							break;
+						case "name":
+							ia1 = "old man!";
+							break;
+						case "where are you from":
+							ia1 = "Somewhere far, \n somewhere near, \n somewhere there";
+							break;
+						case "where are you":
+							ia1 = "Somewhere far, \n somewhere near, \n somewhere there";
+							break;
+						case "your origins":
+							ia1 = "Somewhere far, \n somewhere near, \n somewhere there";
+							break;
+						case "where’s your wife":
+							ia1 = "It’s a long time ago";
+							break;
+						case "do you have a wife":
+							ia1 = "It’s a long time ago";
+							break;
+						case "are you married":
+							ia1 = "It’s a long time ago";
+							break;
+						case "help":
+							ia1 = "It’s a long time ago";
+							break;
+						case "what should I do":
+							ia1 = "It’s a long time ago";
+							break;
+						case "objectives":
+							ia1 = "It’s a long time ago";
+							break;
+						case "quest":
+							ia1 = "It’s a long time ago";
+							break;
+						case "help me":
+							ia1 = "It’s a long time ago";
+							break;
+						case "marry me":
+							ia1 = "It’s a long time ago";
+							break;
+						case "will you marry me":
+							ia1 = "It’s a long time ago";
+							break;
+						case "fuck you":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "fuck off":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "fuck":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "shit":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "old fossil":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "old fart":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "motherfucker":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "die":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "go die":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "cunt":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "kill yourself":
+							ia1 = "NMFP. IDGAF";
+							break;
+						case "suicide":
+							ia1 = "Bah.";
+							anim.Play ("die");
+							break;
+						}
+						ballonText.text = ia1;
+						animatorBaloonDialog.Play ("dialogBallon_in");
+						ballonIsOpen = true;
+						// Each reply schedules its own close after 5 seconds; CloseBallon checks
+						// ballonIsOpen, so an earlier scheduled close may still shut a newer
+						// balloon.
+						Invoke ("CloseBallon", 5f);
+					} else {
+						ballonText.text = result;
+						animatorBaloonDialog.Play ("dialogBallon_in");
+						ballonIsOpen = true;
+						Invoke ("CloseBallon", 5f);
+					}
+					// Enter closes the box, so any characters after it in the same frame are still
+					// appended to the text.
+					inputUpdate = false;
+				} else {
+					text.GetComponent<TextMesh> ().text += letter;
+				}
+			}
+		}
+		GestureInput ();
+	}
+	public void FinishStep1(){
+		HeroLogic.now.ToBase ();
+	}
+	/// <summary>
+	/// Called by the hero once it reaches the end of a path while finish is set; swaps in the
+	/// sitting sprite, and the end popup appears 3 seconds later.
+	/// </summary>
+	public void FinishStep2(){
+		me.SetActive (false);
+		meSit.SetActive (true);
+
+		ReadyToFinish ();
+
+	}
+	public void ReadyToFinish(){
+		Invoke ("Finish",3f);
+	}
+	void Finish(){
+		finish = true;
+		gamePlay = false;
+		popUpFinish.SetActive (true);
+	}
+	void CloseBallon(){
+		if (ballonIsOpen) {
+			animatorBaloonDialog.Play ("dialogBallon_out");
+			ballonIsOpen = false;
+		}
+	}
+	void GestureInput(){
+		// Dragging with only the left button pans the camera against the pointer: 100 pixels right
+		// moves the camera 0.7 units left. After each move it is pushed back inside the map bounds
+		// stored in Start.
+		if (Input.GetMouseButton (0) && !Input.GetMouseButton(1) && gamePlay==true) {
+			if (Input.mousePosition.x > lastClickPos.x) {
+				float jarak;
+				jarak = Input.mousePosition.x - lastClickPos.x;
+				cam.transform.position = new Vector3 (cam.transform.position.x-(jarak*0.007f), cam.transform.position.y, cam.transform.position.z);
+				if (cam.ViewportToWorldPoint (new Vector3(0f, 1f, 0f)).x < posSudutAtasKiri.x) {
+					cam.transform.position = new Vector3 (cam.transform.position.x + (posSudutAtasKiri.x - cam.ViewportToWorldPoint(new Vector3(0f, 1f, 0f)).x), cam.transform.position.y, cam.transform.position.z);
+				}
+				// lastClickPos follows the pointer each frame, so each pan uses only this frame's
+				// movement.
+				lastClickPos.x = Input.mousePosition.x;
+			} else if (Input.mousePosition.x < lastClickPos.x) {
+				float jarak;
+				jarak = Input.mousePosition.x - lastClickPos.x;
+				cam.transform.position = new Vector3 (cam.transform.position.x-(jarak*0.007f), cam.transform.position.y, cam.transform.position.z);
+				if (cam.ViewportToWorldPoint (new Vector3 (1f, 1f, 0f)).x > posSudutAtasKanan.x) {
+					cam.transform.position = new Vector3 (cam.transform.position.x + (posSudutAtasKanan.x - cam.ViewportToWorldPoint(new Vector3(1f, 1f, 0f)).x), cam.transform.position.y, cam.transform.position.z);
+				}
+				lastClickPos.x = Input.mousePosition.x;
+			}
+			if (Input.mousePosition.y > lastClickPos.y) {
+				float jarak;
+				jarak = Input.mousePosition.y - lastClickPos.y;
+				cam.transform.position = new Vector3 (cam.transform.position.x, cam.transform.position.y -(jarak*0.007f), cam.transform.position.z);
+				if (cam.ViewportToWorldPoint (new Vector3(1f, 0f, 0f)).y < posSudutBawahKanan.y) {
+					cam.transform.position = new Vector3 (cam.transform.position.x, cam.transform.position.y + (posSudutBawahKanan.y - cam.ViewportToWorldPoint(new Vector3(1f, 0f, 0f)).y), cam.transform.position.z);
+				}
+				lastClickPos.y = Input.mousePosition.y;
+			} else if (Input.mousePosition.y < lastClickPos.y) {
+				float jarak;
+				jarak = Input.mousePosition.y - lastClickPos.y;
+				cam.transform.position = new Vector3 (cam.transform.position.x, cam.transform.position.y -(jarak*0.007f), cam.transform.position.z);
+				if (cam.ViewportToWorldPoint (new Vector3 (1f, 1f, 0f)).y > posSudutAtasKanan.y) {
+					cam.transform.position = new Vector3 (cam.transform.position.x, cam.transform.position.y + (posSudutAtasKanan.y - cam.ViewportToWorldPoint(new Vector3(1f, 1f, 0f)).y), cam.transform.position.z);
+				}
+				lastClickPos.y = Input.mousePosition.y;
+			}
+		}
+	}
+}
