@@ -104,8 +104,7 @@ public class HeroLogic : MonoBehaviour {
 				ToBase ();
 			} else {
 				ToBase ();
-				// Targets not listed here, including "gantunganBaju" and "pasBunga", still trigger
-				// the walk home but queue no job.
+				// Targets not listed here still trigger the walk home but queue no job.
 				switch (target) {
 				case "laci":
 					pathToFollowJobs = Path.now.arrayPath_laci;
@@ -161,6 +160,14 @@ public class HeroLogic : MonoBehaviour {
 					break;
 				case "meja" :
 					pathToFollowJobs = Path.now.arrayPath_meja;
+					haveJob = true;
+					break;
+				case "gantunganBaju" :
+					pathToFollowJobs = Path.now.gantunganBaju;
+					haveJob = true;
+					break;
+				case "pasBunga" :
+					pathToFollowJobs = Path.now.vasBunga;
 					haveJob = true;
 					break;
 				}
@@ -237,6 +244,7 @@ public class HeroLogic : MonoBehaviour {
 					// so the hero goes chair first, then out to the new target.
 					if(haveJob){
 						pathToFollow = pathToFollowJobs;
+						MainGame.now.statusPosisi = targetSekarang;
 						go = true;
 						haveJob = false;
 					}

@@ -219,4 +219,21 @@ public class GameTests {
 		Assert.StartsWith("usage:", Player.Command("wait soon"));
 		Assert.Contains("text \"ab\"", Player.Command("wait 0"));
 	}
+
+	[Fact]
+	public void AnOrderGivenAwayFromTheChairIsUnderstoodWhereHeArrives() {
+		Play();
+		Order("walk to the drawer", 7f);
+		Order("walk to the logs", 10f);
+		Assert.Equal(End(Path.now.arrayPath_kayu), Hero);
+		Assert.Contains("itemKayu sprite", Order("take the logs"));
+	}
+
+	[Fact]
+	public void TheCoatRackIsReachedFromAwayFromTheChair() {
+		Play();
+		Order("walk to the drawer", 7f);
+		Order("walk to the coat rack", 10f);
+		Assert.Equal(End(Path.now.gantunganBaju), Hero);
+	}
 }
