@@ -166,9 +166,14 @@ public static class Player {
 		return screen.ToString().TrimEnd('\n');
 	}
 
+	static GameObject Place(string name, float x, float y, GameObject parent = null) {
+		GameObject placed = new GameObject(name, parent);
+		placed.transform.position = new Vector3(x, y, 0f);
+		return placed;
+	}
+
 	static GameObject Sprite(string name, float x, float y, float width, float height, GameObject parent = null) {
-		GameObject sprite = new GameObject(name, parent);
-		sprite.transform.position = new Vector3(x, y, 0f);
+		GameObject sprite = Place(name, x, y, parent);
 		sprite.AddComponent<SpriteRenderer>().size = new Vector3(width, height, 0f);
 		return sprite;
 	}
@@ -180,8 +185,7 @@ public static class Player {
 	}
 
 	static TextMesh Text(string name, float x, float y, GameObject parent = null) {
-		GameObject text = new GameObject(name, parent);
-		text.transform.position = new Vector3(x, y, 0f);
+		GameObject text = Place(name, x, y, parent);
 		text.AddComponent<Renderer>();
 		return text.AddComponent<TextMesh>();
 	}
@@ -193,8 +197,8 @@ public static class Player {
 	}
 
 	static Camera NewCamera(string name, float x) {
-		GameObject camera = new GameObject(name);
-		camera.transform.position = new Vector3(x, 0f, -10f);
+		GameObject camera = Place(name, x, 0f);
+		camera.transform.position.z = -10f;
 		Camera view = camera.AddComponent<Camera>();
 		view.orthographicSize = 3f;
 		return view;
@@ -220,14 +224,11 @@ public static class Player {
 
 	// Waypoints from beside the chair to a spot in the room, by way of the floor below it.
 	static GameObject[] Waypoints(string spot, float x, float y) {
-		List<GameObject> points = new List<GameObject> { new GameObject(spot + "_1") };
-		points[0].transform.position = new Vector3(-2f, Floor, 0f);
+		List<GameObject> points = new List<GameObject> { Place(spot + "_1", -2f, Floor) };
 		if (y != Floor) {
-			points.Add(new GameObject(spot + "_2"));
-			points[1].transform.position = new Vector3(x, Floor, 0f);
+			points.Add(Place(spot + "_2", x, Floor));
 		}
-		points.Add(new GameObject(spot));
-		points[points.Count - 1].transform.position = new Vector3(x, y, 0f);
+		points.Add(Place(spot, x, y));
 		return points.ToArray();
 	}
 

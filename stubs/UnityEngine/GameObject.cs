@@ -6,9 +6,9 @@ using System.Reflection;
 namespace UnityEngine {
 	public class GameObject {
 		public string name;
-		public GameObject parent;
+		readonly GameObject parent;
 		public readonly Transform transform;
-		public readonly List<Component> components = new List<Component>();
+		internal readonly List<Component> components = new List<Component>();
 		bool active = true;
 
 		public GameObject(string name, GameObject parent = null) {
@@ -38,7 +38,7 @@ namespace UnityEngine {
 			}
 			return null;
 		}
-		public void SendMessage(string methodName) {
+		internal void SendMessage(string methodName) {
 			foreach (Component component in components.ToArray()) {
 				component.Call(methodName);
 			}
