@@ -90,25 +90,22 @@ public static class Player {
 		if (target == null) {
 			return "no object named " + name + " is shown";
 		}
-		Camera camera = Engine.Active<Camera>().Find(c => Shows(c, target.transform.position));
-		if (camera == null) {
-			return name + " is out of every camera's view";
+		foreach (Camera camera in Engine.Active<Camera>()) {
+			Vector3 screen = camera.WorldToScreenPoint(target.transform.position);
+			if (screen.x >= 0f && screen.x <= camera.pixelWidth && screen.y >= 0f && screen.y <= camera.pixelHeight) {
+				Input.mousePosition = screen;
+				Input.Press();
+				Frame(string.Empty);
+				OnClick button = target.GetComponent<OnClick>();
+				if (button != null) {
+					button.action();
+				}
+				Input.Release();
+				Frame(string.Empty);
+				return null;
+			}
 		}
-		Input.mousePosition = camera.WorldToScreenPoint(target.transform.position);
-		Input.Press();
-		Frame(string.Empty);
-		OnClick button = target.GetComponent<OnClick>();
-		if (button != null) {
-			button.action();
-		}
-		Input.Release();
-		Frame(string.Empty);
-		return null;
-	}
-
-	static bool Shows(Camera camera, Vector3 position) {
-		Vector3 screen = camera.WorldToScreenPoint(position);
-		return screen.x >= 0f && screen.x <= camera.pixelWidth && screen.y >= 0f && screen.y <= camera.pixelHeight;
+		return name + " is out of every camera's view";
 	}
 
 	// Holds the left button at the middle of the screen and moves it over several frames.
@@ -131,19 +128,13 @@ public static class Player {
 			TextMesh text = shown.GetComponent<TextMesh>();
 			Animator animator = shown.GetComponent<Animator>();
 			Renderer renderer = shown.GetComponent<Renderer>();
-			if (!shown.activeInHierarchy || (text == null && renderer is not SpriteRenderer && (animator == null || animator.state == null))) {
+			string shows = (text != null ? " \"" + text.text.Replace("\n", "\\n") + "\"" : string.Empty)
+				+ (renderer is SpriteRenderer ? " sprite" : string.Empty)
+				+ (animator != null && animator.state != null ? " state " + animator.state : string.Empty);
+			if (!shown.activeInHierarchy || shows.Length == 0) {
 				continue;
 			}
-			screen.Append(shown.name);
-			if (text != null) {
-				screen.Append(" \"" + text.text.Replace("\n", "\\n") + "\"");
-			}
-			if (renderer is SpriteRenderer) {
-				screen.Append(" sprite");
-			}
-			if (animator != null && animator.state != null) {
-				screen.Append(" state " + animator.state);
-			}
+			screen.Append(shown.name + shows);
 			if (renderer != null && (renderer.sortingLayerName != "Default" || renderer.sortingOrder != 0)) {
 				screen.Append(" layer " + renderer.sortingLayerName + " order " + renderer.sortingOrder);
 			}
