@@ -24,10 +24,17 @@ public class HeroLogic : MonoBehaviour {
 		followPath ();
 	}
 	public void Go(string target){
+		// On base there is no path home to walk, so "base" is taken as already reached.
+		if (onBase && target == "base") {
+			return;
+		}
 		anim.Play("Char_walk_1");
 		targetSekarang = target;
 		if (onBase) {
 			status="jalanToTarget";
+			// A new target starts its path from the first waypoint and drops a queued job.
+			pathNow = 0;
+			haveJob = false;
 			// An unknown target leaves pathToFollow and statusPosisi as they were, yet still sets
 			// go, so the previous path is walked again.
 			switch (target) {
@@ -236,8 +243,8 @@ public class HeroLogic : MonoBehaviour {
 						MainGame.now.FinishStep2();
 					}
 					Debug.Log ("hit");
-					// Reaching the end of any path counts as off base, except when the target was
-					// "base", which is restored below.
+					// Reaching the end of any path counts as off base, except the walk home, which is
+					// restored below.
 					onBase = false;
 					pathNow = 0;
 					// A queued job replaces the return path only after the walk home has finished,
@@ -245,10 +252,12 @@ public class HeroLogic : MonoBehaviour {
 					if(haveJob){
 						pathToFollow = pathToFollowJobs;
 						MainGame.now.statusPosisi = targetSekarang;
+						status = "jalanToTarget";
+						anim.Play("Char_walk_1");
 						go = true;
 						haveJob = false;
 					}
-					if(targetSekarang == "base"){
+					if(status == "jalanToBase"){
 						onBase = true;
 					}
 				}

@@ -125,6 +125,10 @@ public class GameTests {
 	[Fact]
 	public void HeFacesTheWayHeGoesAndBackBringsHimHome() {
 		Play();
+		// Sent home while already seated, he stays put.
+		string seated = Order("back to the chair", 1f);
+		Assert.DoesNotContain("log:", seated);
+		Assert.Contains("player sprite state Char_idle", seated);
 		GameObject[] drawer = Path.now.arrayPath_laci;
 		Assert.Contains("facing right", Order("walk to the drawer", 7f));
 		Assert.Equal(End(drawer), Hero);
@@ -227,6 +231,12 @@ public class GameTests {
 		Order("walk to the logs", 10f);
 		Assert.Equal(End(Path.now.arrayPath_kayu), Hero);
 		Assert.Contains("itemKayu sprite", Order("take the logs"));
+		// An order on the walk home starts its own path and drops the one queued before it.
+		Play();
+		Order("walk to the drawer", 7f);
+		Order("walk to the logs", 1f);
+		Order("walk to the table", 7f);
+		Assert.Equal(End(Path.now.arrayPath_meja), Hero);
 	}
 
 	[Fact]
