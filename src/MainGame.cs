@@ -60,6 +60,7 @@ public class MainGame : MonoBehaviour {
 		ballonText.text = checkInput.RandomQuestShut ();
 		animatorBaloonDialog.Play ("dialogBallon_in");
 		ballonIsOpen = true;
+		CancelInvoke ("CloseBallon");
 		Invoke ("CloseBallon", 5f);
 	}
 
@@ -262,14 +263,15 @@ public class MainGame : MonoBehaviour {
 						ballonText.text = ia1;
 						animatorBaloonDialog.Play ("dialogBallon_in");
 						ballonIsOpen = true;
-						// Each reply schedules its own close after 5 seconds; CloseBallon checks
-						// ballonIsOpen, so an earlier scheduled close may still shut a newer
-						// balloon.
+						// Each reply drops the close still pending from an earlier balloon and
+						// schedules its own after 5 seconds.
+						CancelInvoke ("CloseBallon");
 						Invoke ("CloseBallon", 5f);
 					} else {
 						ballonText.text = result;
 						animatorBaloonDialog.Play ("dialogBallon_in");
 						ballonIsOpen = true;
+						CancelInvoke ("CloseBallon");
 						Invoke ("CloseBallon", 5f);
 					}
 					// Enter closes the box, so any characters after it in the same frame are still

@@ -78,6 +78,9 @@ namespace UnityEngine {
 		public void Invoke(string methodName, float time) {
 			Engine.invokes.Add(new Engine.Invocation { target = this, methodName = methodName, due = Time.time + time });
 		}
+		public void CancelInvoke(string methodName) {
+			Engine.invokes.RemoveAll(invocation => invocation.target == this && invocation.methodName == methodName);
+		}
 		public static void print(object message) {
 			Debug.Log(message);
 		}
