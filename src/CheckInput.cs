@@ -1437,17 +1437,12 @@ public class CheckInput {
 		
 		string resultToChangeText = string.Empty;
 
-		int randomTemp = 0;
-		
 		// Unity's integer Random.Range excludes its upper bound, so this rolls 1 to 14, exactly
 		// the fourteen cases below. Raising the bound without adding a case lets some rolls match
 		// nothing and return an empty reply.
-		randomTemp = UnityEngine.Random.Range (1, 15);
-		
-		int x = randomTemp;
-		// Cases 1 to 14 must stay contiguous with the roll range above; a gap would make that roll
+		// Cases 1 to 14 must stay contiguous with the roll range; a gap would make that roll
 		// return string.Empty.
-		switch(x){
+		switch(UnityEngine.Random.Range (1, 15)){
 		case 1:
 			resultToChangeText = "How am I supposed \n to do that?";
 			break;
@@ -1503,16 +1498,11 @@ public class CheckInput {
 
 		string resultToChangeText = string.Empty;
 
-		int randomTemp = 0;
-
 		// The upper bound is exclusive, so this rolls 1 to 4 and every roll hits one of the four
 		// cases. Adding a line means raising the bound to one past the new highest case; five
 		// lines need Range(1, 6).
-		randomTemp = UnityEngine.Random.Range (1, 5);
-
-		int x = randomTemp;
 		// Same pairing rule as RandomShut: the cases 1 to 4 must match the rolled range.
-		switch(x){
+		switch(UnityEngine.Random.Range (1, 5)){
 		case 1:
 			resultToChangeText = "It’s freezing in \n here!";
 			break;
