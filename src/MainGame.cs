@@ -32,7 +32,7 @@ public class MainGame : MonoBehaviour {
 	public GameObject me;
 	public GameObject meSit;
 	bool inputUpdate;
-	bool firtsInput;
+	bool firstInput;
 	bool ballonIsOpen;
 	bool gamePlay;
 	public bool finish;
@@ -97,7 +97,7 @@ public class MainGame : MonoBehaviour {
 				case "cmd":
 					animatorInput.Play ("input_in");
 					inputUpdate = true;
-					firtsInput = true;
+					firstInput = true;
 					if (ballonIsOpen) {
 						CloseBallon ();
 					}
@@ -141,9 +141,9 @@ public class MainGame : MonoBehaviour {
 		// Typed characters are collected only while the command box is open; the first frame
 		// clears the old text.
 		if (inputUpdate == true) {
-			if (firtsInput == true) {
+			if (firstInput == true) {
 				text.GetComponent<TextMesh> ().text = string.Empty;
-				firtsInput = false;
+				firstInput = false;
 			}
 			// inputString holds only this frame's characters, so text is built up one frame at a
 			// time. Backspace trims one character and is ignored on empty text.

@@ -9,7 +9,7 @@ public class Menu : MonoBehaviour {
 	public GameObject guidence;
 	public GameObject text;
 
-	private bool firtsInput;
+	private bool firstInput;
 	public Camera uiCam;
 
 	void Update () 
@@ -45,11 +45,11 @@ public class Menu : MonoBehaviour {
 		
 
 		
-		// Nothing ever sets firtsInput true, so this clear does not run unless the flag is set
+		// Nothing ever sets firstInput true, so this clear does not run unless the flag is set
 		// elsewhere.
-		if (firtsInput) {
+		if (firstInput) {
 			text.GetComponent<TextMesh> ().text = string.Empty;
-			firtsInput = false;
+			firstInput = false;
 		}
 		
 		foreach (char c in Input.inputString)
