@@ -160,107 +160,107 @@ public class MainGame : MonoBehaviour {
 					// and case-sensitive.
 					string result = checkInput.CheckItemSelect (text.GetComponent<TextMesh> ().text, statusPosisi);
 					if (result == string.Empty) {
-						string ia1 = "The hell you're \n talking about?";
+						string reply = "The hell you're \n talking about?";
 						switch (text.GetComponent<TextMesh> ().text) {
 						case "hi":
-							ia1 = "go 'hi' yourself!";
+							reply = "go 'hi' yourself!";
 							break;
 						case "how old are you":
-							ia1 = "As old as my tongue, a \n little older than my teeth";
+							reply = "As old as my tongue, a \n little older than my teeth";
 							break;
 						case "your age":
-							ia1 = "As old as my tongue, a \n little older than my teeth";
+							reply = "As old as my tongue, a \n little older than my teeth";
 							break;
 						case "age":
-							ia1 = "As old as my tongue, a \n little older than my teeth";
+							reply = "As old as my tongue, a \n little older than my teeth";
 							break;
 						case "are you old":
-							ia1 = "As old as my tongue, a \n little older than my teeth";
+							reply = "As old as my tongue, a \n little older than my teeth";
 							break;
 						case "your name":
-							ia1 = "old man!";
+							reply = "old man!";
 							break;
 						case "name":
-							ia1 = "old man!";
+							reply = "old man!";
 							break;
 						case "where are you from":
-							ia1 = "Somewhere far, \n somewhere near, \n somewhere there";
+							reply = "Somewhere far, \n somewhere near, \n somewhere there";
 							break;
 						case "where are you":
-							ia1 = "Somewhere far, \n somewhere near, \n somewhere there";
+							reply = "Somewhere far, \n somewhere near, \n somewhere there";
 							break;
 						case "your origins":
-							ia1 = "Somewhere far, \n somewhere near, \n somewhere there";
+							reply = "Somewhere far, \n somewhere near, \n somewhere there";
 							break;
 						case "where’s your wife":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "do you have a wife":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "are you married":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "help":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "what should I do":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "objectives":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "quest":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "help me":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "marry me":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "will you marry me":
-							ia1 = "It’s a long time ago";
+							reply = "It’s a long time ago";
 							break;
 						case "fuck you":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "fuck off":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "fuck":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "shit":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "old fossil":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "old fart":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "motherfucker":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "die":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "go die":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "cunt":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "kill yourself":
-							ia1 = "NMFP. IDGAF";
+							reply = "NMFP. IDGAF";
 							break;
 						case "suicide":
-							ia1 = "Bah.";
+							reply = "Bah.";
 							anim.Play ("die");
 							break;
 						}
-						ballonText.text = ia1;
+						ballonText.text = reply;
 						animatorBaloonDialog.Play ("dialogBallon_in");
 						ballonIsOpen = true;
 						// Each reply drops the close still pending from an earlier balloon and
